@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System;
+using System.Threading.Tasks;
+
+namespace MadeIn.Core.Repository
+{
+    internal class ScanRepository
+    {
+        internal ScanRepository()
+        { }
+
+        /// <summary>
+        /// Async void for the same reason as the device update; the caller only learns the request
+        /// was started.
+        /// </summary>
+        internal async void SubmitCode(Dictionary<string, string> content)
+        {
+            var uri = String.Format(@"https://api.service.example/scan/create");
+
+            try
+            {
+                // The response text is discarded; a failed submission is lost with no retry.
+                var result = await MadeIn.Core.REST.RestClient.POST(uri, content);
+            }
+            catch (TaskCanceledException)
+            {
+
+            }
+            catch (Exception)
+            {
+                //we got an error but we dont care about it
+            }
+        }
+
+    }
+}
