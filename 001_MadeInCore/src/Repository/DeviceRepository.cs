@@ -15,7 +15,7 @@ namespace MadeIn.Core.Repository
         /// </summary>
         internal async void ChangePushEnabled(Dictionary<string, string> content)
         {
-            var uri = String.Format(@"https://api.service.example/device/notification");
+            var uri = String.Format(@"{0}/device/notification", MadeIn.Core.Constants.Settings.BackendAddress);
 
             try
             {

@@ -15,7 +15,7 @@ namespace MadeIn.Core.Repository
         /// </summary>
         internal async void SubmitCode(Dictionary<string, string> content)
         {
-            var uri = String.Format(@"https://api.service.example/scan/create");
+            var uri = String.Format(@"{0}/scan/create", MadeIn.Core.Constants.Settings.BackendAddress);
 
             try
             {
