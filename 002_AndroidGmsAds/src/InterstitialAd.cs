@@ -73,7 +73,7 @@ namespace Android.Gms.Ads {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.ads']/class[@name='InterstitialAd']/method[@name='getInAppPurchaseListener' and count(parameter)=0]"
-		public global::Android.Gms.Ads.Purchase.IInAppPurchaseListener InAppPurchaseListener {
+		public unsafe global::Android.Gms.Ads.Purchase.IInAppPurchaseListener InAppPurchaseListener {
 			[Register ("getInAppPurchaseListener", "()Lcom/google/android/gms/ads/purchase/InAppPurchaseListener;", "GetGetInAppPurchaseListenerHandler")]
 			get {
 				if (id_getInAppPurchaseListener == IntPtr.Zero)
@@ -82,6 +82,17 @@ namespace Android.Gms.Ads {
 					// The listener may have been set from Java, so the wrapper returned can be an
 					// invoker rather than the managed object first assigned.
 					return global::Java.Lang.Object.GetObject<global::Android.Gms.Ads.Purchase.IInAppPurchaseListener> (JNIEnv.CallObjectMethod (Handle, id_getInAppPurchaseListener), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setInAppPurchaseListener", "(Lcom/google/android/gms/ads/purchase/InAppPurchaseListener;)V", "GetSetInAppPurchaseListener_Lcom_google_android_gms_ads_purchase_InAppPurchaseListener_Handler")]
+			set {
+				if (id_setInAppPurchaseListener_Lcom_google_android_gms_ads_purchase_InAppPurchaseListener_ == IntPtr.Zero)
+					id_setInAppPurchaseListener_Lcom_google_android_gms_ads_purchase_InAppPurchaseListener_ = JNIEnv.GetMethodID (class_ref, "setInAppPurchaseListener", "(Lcom/google/android/gms/ads/purchase/InAppPurchaseListener;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallVoidMethod (Handle, id_setInAppPurchaseListener_Lcom_google_android_gms_ads_purchase_InAppPurchaseListener_, __args);
 				} finally {
 				}
 			}
@@ -138,6 +149,20 @@ namespace Android.Gms.Ads {
 				// Calls straight into Java on the current thread; any Java exception is raised
 				// back into managed code from here.
 				JNIEnv.CallVoidMethod (Handle, id_show);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.ads']/class[@name='InterstitialAd']/method[@name='setRewardedVideoAdListener' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.ads.reward.RewardedVideoAdListener']]"
+		[Register ("setRewardedVideoAdListener", "(Lcom/google/android/gms/ads/reward/RewardedVideoAdListener;)V", "")]
+		public unsafe void SetRewardedVideoAdListener (global::Android.Gms.Ads.Reward.IRewardedVideoAdListener p0)
+		{
+			if (id_setRewardedVideoAdListener_Lcom_google_android_gms_ads_reward_RewardedVideoAdListener_ == IntPtr.Zero)
+				id_setRewardedVideoAdListener_Lcom_google_android_gms_ads_reward_RewardedVideoAdListener_ = JNIEnv.GetMethodID (class_ref, "setRewardedVideoAdListener", "(Lcom/google/android/gms/ads/reward/RewardedVideoAdListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod (Handle, id_setRewardedVideoAdListener_Lcom_google_android_gms_ads_reward_RewardedVideoAdListener_, __args);
 			} finally {
 			}
 		}

@@ -110,6 +110,14 @@ namespace Android.Gms.Ads.Purchase {
 #pragma warning restore 0169
 
 		IntPtr id_recordPlayBillingResolution_I;
+		public unsafe void RecordPlayBillingResolution (int billingResponseCode)
+		{
+			if (id_recordPlayBillingResolution_I == IntPtr.Zero)
+				id_recordPlayBillingResolution_I = JNIEnv.GetMethodID (class_ref, "recordPlayBillingResolution", "(I)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (billingResponseCode);
+			JNIEnv.CallVoidMethod (Handle, id_recordPlayBillingResolution_I, __args);
+		}
 
 		static Delegate cb_recordResolution_I;
 #pragma warning disable 0169
@@ -128,5 +136,13 @@ namespace Android.Gms.Ads.Purchase {
 #pragma warning restore 0169
 
 		IntPtr id_recordResolution_I;
+		public unsafe void RecordResolution (int resolution)
+		{
+			if (id_recordResolution_I == IntPtr.Zero)
+				id_recordResolution_I = JNIEnv.GetMethodID (class_ref, "recordResolution", "(I)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (resolution);
+			JNIEnv.CallVoidMethod (Handle, id_recordResolution_I, __args);
+		}
 	}
 }
