@@ -48,6 +48,8 @@ namespace Android.Runtime {
 		{
 			var register = type.GetCustomAttribute<RegisterAttribute> (false);
 			var javaClass = Get (register != null ? register.Name : type.FullName.Replace ('.', '/'));
+			if (javaClass.ManagedType != null)
+				return javaClass;
 			javaClass.Interfaces = type.GetInterfaces ()
 				.Select (i => i.GetCustomAttribute<RegisterAttribute> ())
 				.Where (r => r != null)
@@ -135,13 +137,12 @@ namespace Android.Runtime {
 		object CallManaged (string name, string signature, object [] args)
 		{
 			var type = Peer.GetType ();
-			var member = new [] { type }.Concat (type.GetInterfaces ())
+			var found = new [] { type }.Concat (type.GetInterfaces ())
 				.SelectMany (t => t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-				.First (m => {
-					var r = m.GetCustomAttribute<RegisterAttribute> ();
-					return r != null && r.Name == name && r.Signature == signature;
-				});
-			var register = member.GetCustomAttribute<RegisterAttribute> ();
+				.Select (m => new { Member = m, Register = m.GetCustomAttribute<RegisterAttribute> () })
+				.First (m => m.Register != null && m.Register.Name == name && m.Register.Signature == signature);
+			var member = found.Member;
+			var register = found.Register;
 			if (string.IsNullOrEmpty (register.Connector)) {
 				var parameters = member.GetParameters ();
 				var values = args.Select ((a, i) => a is JavaObject
