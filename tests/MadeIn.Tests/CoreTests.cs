@@ -31,8 +31,10 @@ namespace MadeIn.Tests
 		[Theory]
 		[InlineData("12345678", true)]
 		[InlineData("3017620422003", true)]
-		[InlineData("30176204220031", false)]
-		public void IsValidGtin_takes_8_12_or_13_characters(string code, bool valid)
+		[InlineData("30176204220031", true)]
+		[InlineData("3017620422", false)]
+		[InlineData("ABCDEFGHIJKLM", false)]
+		public void IsValidGtin_takes_8_12_13_or_14_digits(string code, bool valid)
 		{
 			Assert.Equal(valid, Barcode.IsValidGtin(code));
 		}

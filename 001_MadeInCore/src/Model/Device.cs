@@ -9,14 +9,13 @@ namespace MadeIn.Core.Model
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Checks length only, so 8, 12 or 13 characters pass even if not digits; 14-digit codes
-        /// fail. Null input throws.
+        /// Checks the code is 8, 12, 13 or 14 digits. Null input throws.
         /// </summary>
         public static bool IsValidGtin(string code)
         {
             bool result = false;
 
-            if (code.Length == 8 || code.Length == 12 || code.Length == 13)
+            if (_gtinRegex.IsMatch(code))
                 result = true;
 
             return result;
