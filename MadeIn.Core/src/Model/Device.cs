@@ -13,12 +13,7 @@ namespace MadeIn.Core.Model
         /// </summary>
         public static bool IsValidGtin(string code)
         {
-            bool result = false;
-
-            if (_gtinRegex.IsMatch(code))
-                result = true;
-
-            return result;
+            return _gtinRegex.IsMatch(code);
         }
 
         private static Regex _gtinRegex = new Regex(@"^(\d{8}|\d{12,14})$");

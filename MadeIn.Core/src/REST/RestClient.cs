@@ -23,30 +23,22 @@ namespace MadeIn.Core.REST
             // null.
             var uri = new Uri(url);
 
-            string useContent = null;
             // Also outside the try, so serialization errors propagate to the caller.
-            useContent = Newtonsoft.Json.JsonConvert.SerializeObject(postObject);
+            string useContent = Newtonsoft.Json.JsonConvert.SerializeObject(postObject);
 
             try
             {
-                using (var _request = new HttpRequestMessage())
+                // A new client per call with the native handler; disposing it here ends the
+                // connection after one request.
+                using (var client = new HttpClient(new NativeMessageHandler()))
                 {
-                    _request.RequestUri = uri;
-                    _request.Method = HttpMethod.Post;
-                    // A new client per call with the native handler; disposing it here ends the
-                    // connection after one request.
-                    using (var client = new HttpClient(new NativeMessageHandler()))
+                    ConfigureHttpClient(client);
+
+                    HttpResponseMessage response = await client.PostAsync(uri, new StringContent(useContent, Encoding.UTF8, "application/json"));
+
+                    if (response.IsSuccessStatusCode)
                     {
-                        ConfigureHttpClient(client);
-
-                        // The request message only carries the uri; its method is not what gets
-                        // sent, since PostAsync builds its own request.
-                        HttpResponseMessage response = await client.PostAsync(_request.RequestUri, new StringContent(useContent, Encoding.UTF8, "application/json"));
-
-                        if (response.IsSuccessStatusCode)
-                        {
-                            strJson = await response.Content.ReadAsStringAsync();
-                        }
+                        strJson = await response.Content.ReadAsStringAsync();
                     }
                 }
             }
@@ -69,24 +61,19 @@ namespace MadeIn.Core.REST
 
             try
             {
-                using (var _request = new HttpRequestMessage())
+                using (var client = new HttpClient(new NativeMessageHandler()))
                 {
-                    _request.RequestUri = uri;
-                    _request.Method = HttpMethod.Put;
-                    using (var client = new HttpClient(new NativeMessageHandler()))
+                    ConfigureHttpClient(client);
+
+                    var content = new FormUrlEncodedContent(postObject);
+
+                    // Duplicate keys are not possible since the input is a dictionary, and a
+                    // null value is encoded as empty by the form content.
+                    HttpResponseMessage response = await client.PutAsync(uri, content);
+
+                    if (response.IsSuccessStatusCode)
                     {
-                        ConfigureHttpClient(client);
-
-                        var content = new FormUrlEncodedContent(postObject);
-
-                        // Duplicate keys are not possible since the input is a dictionary, and a
-                        // null value is encoded as empty by the form content.
-                        HttpResponseMessage response = await client.PutAsync(_request.RequestUri, content);
-
-                        if (response.IsSuccessStatusCode)
-                        {
-                            strJson = await response.Content.ReadAsStringAsync();
-                        }
+                        strJson = await response.Content.ReadAsStringAsync();
                     }
                 }
             }

@@ -21,7 +21,7 @@ namespace MadeIn.Core.Repository
             {
                 // RestClient.PUT already returns null instead of throwing for request failures,
                 // and the response is discarded.
-                var result = await MadeIn.Core.REST.RestClient.PUT(uri, content);
+                await MadeIn.Core.REST.RestClient.PUT(uri, content);
             }
             catch (TaskCanceledException)
             {

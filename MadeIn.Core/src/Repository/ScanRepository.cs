@@ -20,7 +20,7 @@ namespace MadeIn.Core.Repository
             try
             {
                 // The response text is discarded; a failed submission is lost with no retry.
-                var result = await MadeIn.Core.REST.RestClient.POST(uri, content);
+                await MadeIn.Core.REST.RestClient.POST(uri, content);
             }
             catch (TaskCanceledException)
             {
