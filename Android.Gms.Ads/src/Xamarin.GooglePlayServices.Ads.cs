@@ -184,18 +184,18 @@ namespace Android.Gms.Ads {
 		}
 
 		static IntPtr id_loadAd_Lcom_google_android_gms_ads_AdRequest_;
-		static IntPtr id_Pause;
+		static IntPtr id_pause;
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.ads']/class[@name='AdView']/method[@name='pause' and count(parameter)=0]"
 		[Register ("pause", "()V", "")]
 		public override unsafe void Pause ()
 		{
-			if (id_Pause == IntPtr.Zero)
-				id_Pause = JNIEnv.GetMethodID (class_ref, "pause", "()V");
+			if (id_pause == IntPtr.Zero)
+				id_pause = JNIEnv.GetMethodID (class_ref, "pause", "()V");
 			try {
 
 				// Forwards to the Java pause method on this view's handle.
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_Pause);
+				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_pause);
 			} finally {
 			}
 
